@@ -44,16 +44,16 @@ internal partial class Module1
     internal static b.HandleHolder handleTable;
 
     [FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+    internal unsafe static void* __onexitbegin_app_domain;
 
     [FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitend_app_domain;
+    internal unsafe static void* __onexitend_app_domain;
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     public static extern unsafe void* _getFiberPtrId();
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void _amsg_exit(int p0);
@@ -62,73 +62,73 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     public static extern void __security_init_cookie();
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void Sleep(uint p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void box(string p0, Exception p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void box(string p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void boy();
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void boz(Exception p0, Exception p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void bpa(EventHandler p0);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void _cexit();
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void terminate();
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return: MarshalAs(UnmanagedType.U2)]
     public static extern unsafe char bpc(ATL.AtlStringView* p0, int p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int bpd(ATL.NativeBuffer* p0, int p1, int p2);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int bpe(ATL.NativeBuffer* p0, [MarshalAs(UnmanagedType.U2)] char p1, int p2);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int bpf(ATL.NativeBuffer* p0, [MarshalAs(UnmanagedType.U2)] char p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpg(ATL.NativeBuffer* p0, ATL.NativeBuffer* p1, int p2);
@@ -138,12 +138,12 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int LoadStringW(HINSTANCE__* p0, uint p1, char* p2, int p3);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bpi(ATL.AtlStringView* p0, int p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe char* bpj(ATL.AtlStringView* p0, int p1);
@@ -157,7 +157,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int _wtol(char* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe char* bpk(ATL.AtlStringView* p0);
@@ -171,32 +171,32 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe double wcstod(char* p0, char** p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int bpl(ATL.AtlStringView* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpm(ATL.NativeBuffer* p0, ATL.NativeBuffer* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpn(ATL.NativeBuffer* p0, ATL.NativeBuffer* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpn(ATL.NativeBuffer* p0, char* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bpo(ATL.NativeBuffer* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpm(ATL.NativeBuffer* p0, char* p1);
@@ -206,62 +206,62 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe uint GetModuleFileNameW(HINSTANCE__* p0, char* p1, uint p2);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpn(ATL.NativeBuffer* p0, [MarshalAs(UnmanagedType.U2)] char p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpp(ATL.NativeBuffer* p0, ATL.AtlStringView* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int bpq(ATL.NativeBuffer* p0, [MarshalAs(UnmanagedType.U2)] char p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpr(ATL.NativeBuffer* p0, ATL.NativeBuffer* p1, int p2, int p3);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bps(ATL.NativeBuffer* p0, ATL.NativeBuffer* p1, int p2);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bpt(ATL.AtlStringView* p0, char* p1, int p2, char* p3, int p4);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpm(ATL.NativeBuffer* p0, ATL.IAtlStringMgr* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.IAtlStringMgr* bpu(ATL.NativeBuffer* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int StrCompare(ATL.NativeBuffer* p0, char* p1);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int bpw(char* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpn(ATL.NativeBuffer* p0, sbyte* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpm(ATL.NativeBuffer* p0, sbyte* p1);
@@ -271,17 +271,17 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int _wtoi(char* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpm(ATL.NativeBuffer* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bpx(ATL.AtlStringView* p0);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bpy(void* p0);
@@ -296,7 +296,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int _vswprintf(char* p0, char* p1, sbyte* p2);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void* AllocMemory(uint p0);
@@ -321,72 +321,72 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int wcsncmp(char* p0, char* p1, uint p2);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpn(ATL.NativeBuffer* p0, byte* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.StdString* bqa(std.StdString* p0, std.StdString* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void DisposeStdString(std.StdString* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte* GetStdStringData(std.StdString* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.StdString* bqa(std.StdString* p0, sbyte* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte* GetStdExceptionWhat(std.exception* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.exception* bqe(std.exception* p0, std.exception* p1);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void _invalid_parameter_noinfo();
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int __CxxQueryExceptionSize();
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int __CxxDetectRethrow(void* p0);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
@@ -425,7 +425,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int select(int p0, fd_set* p1, fd_set* p2, fd_set* p3, timeval* p4);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.StdCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.StdCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int __WSAFDIsSet(uint p0, fd_set* p1);
@@ -535,7 +535,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe servent* getservbyname(sbyte* p0, sbyte* p1);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int iswdigit(ushort p0);
@@ -560,212 +560,212 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern uint htonl(uint p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.exception* bqe(std.exception* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bqf(std.exception* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe std.exception* bqe(std.exception* p0, sbyte** p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpm(ATL.NativeBuffer* p0, byte* p1);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int _localtime64_s(tm* p0, long* p1);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe long _time64(long* p0);
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int CreateDirectoryW(char* p0, _SECURITY_ATTRIBUTES* p1);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int _waccess(char* p0, int p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bqg(CStdioFile* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe CStdioFile* bqh(CStdioFile* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int bpe(ATL.NativeBuffer* p0, char* p1, int p2);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bqi(CObArray* p0, CArchive* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe CRuntimeClass* bqj(CObArray* p0);
 
-    [DllImport("mfc80.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("mfc80.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void AfxThrowInvalidArgException();
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bqk(CObArray* p0, int p1, int p2);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bql(CStringArray* p0, int p1, int p2);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bqm(CObArray* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe CObArray* bqn(CObArray* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpp(ATL.NativeBuffer* p0, char* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bqo(CStdioFile* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bqp(CStdioFile* p0, char* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe CStdioFile* bqh(CStdioFile* p0, char* p1, uint p2);
 
-    [DllImport("mfc80.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("mfc80.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int AfxMessageBox(char* p0, uint p1, uint p2);
 
-    [DllImport("mfc80.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("mfc80.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void AfxTermExtensionModule(AFX_EXTENSION_MODULE* p0, int p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe CDynLinkLibrary* bqq(CDynLinkLibrary* p0, AFX_EXTENSION_MODULE* p1, int p2);
 
-    [DllImport("mfc80.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("mfc80.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int AfxInitExtensionModule(AFX_EXTENSION_MODULE* p0, HINSTANCE__* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int bqr(ATL.NativeBuffer* p0, [MarshalAs(UnmanagedType.U2)] char p1, [MarshalAs(UnmanagedType.U2)] char p2);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int bqr(ATL.NativeBuffer* p0, char* p1, char* p2);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bqs(ATL.NativeBuffer* p0, ATL.NativeBuffer* p1, char* p2, int* p3);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bqt(ATL.NativeBuffer* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bqu(ATL.NativeBuffer* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ATL.NativeBuffer* bpm(ATL.NativeBuffer* p0, sbyte* p1, ATL.IAtlStringMgr* p2);
 
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe char* StrStrW(char* p0, char* p1);
 
-    [DllImport("winmm.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("winmm.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int sndPlaySoundW(char* p0, uint p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bqv(CStringArray* p0, int p1, ATL.NativeBuffer* p2);
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int GetSystemMetrics(int p0);
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int GetVersionExW(_OSVERSIONINFOW* p0);
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void GetSystemInfo(_SYSTEM_INFO* p0);
 
-    [DllImport("ws2_32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("ws2_32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int WSAStartup(ushort p0, WSAData* p1);
 
-    [DllImport("ws2_32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("ws2_32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int WSACleanup();
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void* LockResource(void* p0);
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void* LoadResource(HINSTANCE__* p0, HRSRC__* p1);
@@ -775,27 +775,27 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe HRSRC__* FindResourceW(HINSTANCE__* p0, char* p1, char* p2);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int bqw(CStdioFile* p0, ATL.NativeBuffer* p1);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bqx(CStringArray* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe CStringArray* bqy(CStringArray* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void bqz(CEvent* p0);
 
-    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = true, SetLastError = true)]
+    [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe CEvent* bra(CEvent* p0, int p1, int p2, char* p3, _SECURITY_ATTRIBUTES* p4);
@@ -805,27 +805,27 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int MessageBoxW(HWND__* p0, char* p1, char* p2, uint p3);
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int ResetEvent(void* p0);
 
-    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int SetEvent(void* p0);
@@ -834,7 +834,7 @@ internal partial class Module1
     /// memmove_s copies correctly when source and destination overlap, which MoveDoublesForward and
     /// MoveDoublesBackward depend on.
     /// </summary>
-    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", ExactSpelling = true, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, PreserveSig = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int memmove_s(void* p0, uint p1, void* p2, uint p3);
@@ -912,13 +912,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Records the message reported if registration fails, then passes OnAppDomainUnload to bpa.
+    /// Records the message reported if registration fails, then hands OnAppDomainUnload to
+    /// b.UnloadHandlerList.
     /// </summary>
     [DebuggerStepThrough]
     internal unsafe static void RegisterUnloadEvents(b.LanguageSupport* support)
     {
         SetGCHandleTarget((NativeHandle*)support, "The C++ module failed to load during registration for the unload events.\n");
-        bpa(OnAppDomainUnload);
+        b.UnloadHandlerList.Add(OnAppDomainUnload);
     }
 
     internal static void RunAppExitCallback()
@@ -968,8 +969,8 @@ internal partial class Module1
 
     /// <summary>
     /// Gives back one increment of fv taken in InitializeCppModule. An exception from the callbacks
-    /// is passed to boz together with innerException, the one that led to the release, and is not
-    /// rethrown here.
+    /// is passed to b.ModuleLoadExceptionHandlerException together with innerException, the one
+    /// that led to the release, and is not rethrown here.
     /// </summary>
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -986,11 +987,11 @@ internal partial class Module1
         }
         catch (Exception ex)
         {
-            boz(innerException, ex);
+            b.ModuleLoadExceptionHandlerException.Throw(innerException, ex);
         }
         catch
         {
-            boz(innerException, null);
+            b.ModuleLoadExceptionHandlerException.Throw(innerException, null);
         }
     }
 
@@ -1028,7 +1029,7 @@ internal partial class Module1
             {
                 ReleaseAppDomainRef(support, ex);
             }
-            box(GetGCHandleTarget((NativeHandle*)support), ex);
+            b.ModuleLoadException.Throw(GetGCHandleTarget((NativeHandle*)support), ex);
         }
         catch
         {
@@ -1036,7 +1037,7 @@ internal partial class Module1
             {
                 ReleaseAppDomainRef(support, null);
             }
-            box(GetGCHandleTarget((NativeHandle*)support), null);
+            b.ModuleLoadException.Throw(GetGCHandleTarget((NativeHandle*)support), null);
         }
     }
 
