@@ -2456,7 +2456,7 @@ internal partial class Module1
         }
         else
         {
-            AfxThrowInvalidArgException();
+            Mfc80.AfxThrowInvalidArgException();
             result = null;
         }
         return result;
