@@ -2035,7 +2035,7 @@ internal partial class Module1
             // The unit read is the one after cursor, so the loop condition tests the unit just
             // handled. The terminating zero is therefore processed and stored like any other
             // character, which leaves the compacted text terminated.
-            sbyte c = (sbyte)cursor[1];
+            char c = (char)cursor[1];
             bool store = true;
             // Inside quotes every character, spaces included, is stored unchanged until the
             // closing quote.

@@ -71,6 +71,7 @@ public class ParserTests
     public void SpacesBesideDelimitersAreDropped()
     {
         Assert.Equal(("f(a,b)", 0), Parse("f( a , b )"));
+        Assert.Equal(("f(é,b)", 0), Parse("f( é , b )"));
     }
 
     [Fact]
