@@ -46,7 +46,7 @@ internal partial class Module1
     /// </summary>
     unsafe static Module1()
     {
-        b.LanguageSupport support;
+        CrtImplementationDetails.LanguageSupport support;
         AllocCookie(&support);
         try
         {
@@ -62,7 +62,7 @@ internal partial class Module1
     /// Runs the load stages in order. Each records its failure message in the cookie before it
     /// runs; exitRegistered is set last, once OnAppDomainUnload has something to undo.
     /// </summary>
-    internal unsafe static void axk(b.LanguageSupport* support)
+    internal unsafe static void axk(CrtImplementationDetails.LanguageSupport* support)
     {
         FailInitAppDomain(support);
         SetGCHandleTarget((NativeHandle*)support, "The C++ module failed to load during appdomain initialization.\n");
@@ -122,7 +122,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool axz()
     {
-        fixed (b.HandleHolder* holder = &handleTable)
+        fixed (CrtImplementationDetails.HandleHolder* holder = &lockHandle)
         {
             return GetHandleValue(holder) != null;
         }
@@ -130,7 +130,7 @@ internal partial class Module1
 
     internal unsafe static void axy()
     {
-        fixed (b.HandleHolder* holder = &handleTable)
+        fixed (CrtImplementationDetails.HandleHolder* holder = &lockHandle)
         {
             *(int*)holder = GCHandle.ToIntPtr(GCHandle.Alloc(new object())).ToInt32();
         }
@@ -141,7 +141,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ayb()
     {
-        fixed (b.HandleHolder* holder = &handleTable)
+        fixed (CrtImplementationDetails.HandleHolder* holder = &lockHandle)
         {
             ValueType handle = GetHandleValue(holder);
             if (handle != null)

@@ -20,28 +20,28 @@ internal partial class Module1
     internal static int exitSignaled;
 
     [FixedAddressValueType]
-    internal static b.Progress.State startupState;
+    internal static CrtImplementationDetails.Progress.State startupState;
 
     [FixedAddressValueType]
     internal static bool appDomainReady;
 
     [FixedAddressValueType]
-    internal static b.Progress.State unloadState;
+    internal static CrtImplementationDetails.Progress.State unloadState;
 
     [FixedAddressValueType]
     internal static int exitRegistered;
 
     [FixedAddressValueType]
-    internal static b.Progress.State threadState;
+    internal static CrtImplementationDetails.Progress.State threadState;
 
     [FixedAddressValueType]
-    internal static b.Progress.State shutdownState;
+    internal static CrtImplementationDetails.Progress.State shutdownState;
 
     [FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
 
     [FixedAddressValueType]
-    internal static b.HandleHolder handleTable;
+    internal static CrtImplementationDetails.HandleHolder lockHandle;
 
     [FixedAddressValueType]
     internal unsafe static void* __onexitbegin_app_domain;
@@ -883,29 +883,29 @@ internal partial class Module1
 
     internal static void ResetThreadState()
     {
-        threadState = b.Progress.State.Idle;
+        threadState = CrtImplementationDetails.Progress.State.Idle;
     }
 
     internal static void ResetUnloadState()
     {
-        unloadState = b.Progress.State.Idle;
+        unloadState = CrtImplementationDetails.Progress.State.Idle;
     }
 
     internal static void ResetShutdownState()
     {
-        shutdownState = b.Progress.State.Idle;
+        shutdownState = CrtImplementationDetails.Progress.State.Idle;
     }
 
     internal static void ResetStartupState()
     {
-        startupState = b.Progress.State.Idle;
+        startupState = CrtImplementationDetails.Progress.State.Idle;
     }
 
     /// <summary>
     /// Records the failure message for setting up the default app domain in the cookie, then calls
     /// aww.
     /// </summary>
-    internal unsafe static void FailInitAppDomain(b.LanguageSupport* support)
+    internal unsafe static void FailInitAppDomain(CrtImplementationDetails.LanguageSupport* support)
     {
         SetGCHandleTarget((NativeHandle*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         aww();
@@ -913,13 +913,13 @@ internal partial class Module1
 
     /// <summary>
     /// Records the message reported if registration fails, then hands OnAppDomainUnload to
-    /// b.UnloadHandlerList.
+    /// CrtImplementationDetails.UnloadHandlerList.
     /// </summary>
     [DebuggerStepThrough]
-    internal unsafe static void RegisterUnloadEvents(b.LanguageSupport* support)
+    internal unsafe static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* support)
     {
         SetGCHandleTarget((NativeHandle*)support, "The C++ module failed to load during registration for the unload events.\n");
-        b.UnloadHandlerList.Add(OnAppDomainUnload);
+        CrtImplementationDetails.UnloadHandlerList.Add(OnAppDomainUnload);
     }
 
     internal static void RunAppExitCallback()
@@ -969,12 +969,12 @@ internal partial class Module1
 
     /// <summary>
     /// Gives back one increment of fv taken in InitializeCppModule. An exception from the callbacks
-    /// is passed to b.ModuleLoadExceptionHandlerException together with innerException, the one
+    /// is passed to CrtImplementationDetails.ModuleLoadExceptionHandlerException together with innerException, the one
     /// that led to the release, and is not rethrown here.
     /// </summary>
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal unsafe static void ReleaseAppDomainRef(b.LanguageSupport* support, Exception innerException)
+    internal unsafe static void ReleaseAppDomainRef(CrtImplementationDetails.LanguageSupport* support, Exception innerException)
     {
         try
         {
@@ -987,11 +987,11 @@ internal partial class Module1
         }
         catch (Exception ex)
         {
-            b.ModuleLoadExceptionHandlerException.Throw(innerException, ex);
+            CrtImplementationDetails.ModuleLoadExceptionHandlerException.Throw(innerException, ex);
         }
         catch
         {
-            b.ModuleLoadExceptionHandlerException.Throw(innerException, null);
+            CrtImplementationDetails.ModuleLoadExceptionHandlerException.Throw(innerException, null);
         }
     }
 
@@ -1001,7 +1001,7 @@ internal partial class Module1
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void InitializeCppModule(b.LanguageSupport* support)
+    internal unsafe static void InitializeCppModule(CrtImplementationDetails.LanguageSupport* support)
     {
         bool referenceTaken = false;
         RuntimeHelpers.PrepareConstrainedRegions();
@@ -1029,7 +1029,7 @@ internal partial class Module1
             {
                 ReleaseAppDomainRef(support, ex);
             }
-            b.ModuleLoadException.Throw(GetGCHandleTarget((NativeHandle*)support), ex);
+            CrtImplementationDetails.ModuleLoadException.Throw(GetGCHandleTarget((NativeHandle*)support), ex);
         }
         catch
         {
@@ -1037,17 +1037,17 @@ internal partial class Module1
             {
                 ReleaseAppDomainRef(support, null);
             }
-            b.ModuleLoadException.Throw(GetGCHandleTarget((NativeHandle*)support), null);
+            CrtImplementationDetails.ModuleLoadException.Throw(GetGCHandleTarget((NativeHandle*)support), null);
         }
     }
 
-    internal unsafe static b.LanguageSupport* AllocCookie(b.LanguageSupport* support)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* AllocCookie(CrtImplementationDetails.LanguageSupport* support)
     {
         AllocGCHandle((NativeHandle*)support);
         return support;
     }
 
-    internal unsafe static void FreeCookie(b.LanguageSupport* support)
+    internal unsafe static void FreeCookie(CrtImplementationDetails.LanguageSupport* support)
     {
         FreeGCHandle((NativeHandle*)support);
     }
@@ -1166,9 +1166,9 @@ internal partial class Module1
     /// A zero slot yields null. Any other value is taken as a GCHandle pointer and returned boxed.
     /// </summary>
     [DebuggerStepThrough]
-    internal unsafe static ValueType GetHandleValue(b.HandleHolder* eeTypeToken)
+    internal unsafe static ValueType GetHandleValue(CrtImplementationDetails.HandleHolder* holder)
     {
-        uint value = *(uint*)eeTypeToken;
+        uint value = *(uint*)holder;
         ValueType result;
         if (value != 0)
         {
@@ -1185,7 +1185,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>

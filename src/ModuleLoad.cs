@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Thrown when a load stage of the module fails: the message is the stage's, the cause is the

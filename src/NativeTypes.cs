@@ -560,7 +560,7 @@ namespace ATL
     }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     [NativeCppClass]

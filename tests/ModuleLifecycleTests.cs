@@ -47,7 +47,7 @@ public class ModuleLifecycleTests
         Interlocked.Increment(ref Module1.fv);
         var loadFailure = new InvalidOperationException("load");
 
-        var thrown = Assert.Throws<b.ModuleLoadExceptionHandlerException>(() => Module1.ReleaseAppDomainRef(null, loadFailure));
+        var thrown = Assert.Throws<CrtImplementationDetails.ModuleLoadExceptionHandlerException>(() => Module1.ReleaseAppDomainRef(null, loadFailure));
 
         Assert.Same(loadFailure, thrown.InnerException);
         Assert.Equal("exit", thrown.NestedException.Message);
