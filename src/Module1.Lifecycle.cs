@@ -8,28 +8,29 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     /// <summary>
-    /// fs is set while the per-process part is started, fu while the native part is started, and
-    /// fy while _cexit is still to run for it.
+    /// processStarted is set while the per-process part is started, nativeStarted while the native
+    /// part is started, and cexitPending while _cexit is still to run for it.
     /// </summary>
-    internal static bool fs;
+    internal static bool processStarted;
 
-    internal static bool fu;
+    internal static bool nativeStarted;
 
-    internal static bool fy;
+    internal static bool cexitPending;
 
     /// <summary>
-    /// The references InitializeCppModule takes; the release of the last one runs axn.
+    /// The references InitializeCppModule takes; the release of the last one runs RunExitCallback.
     /// </summary>
-    internal static int fv;
+    internal static int appDomainRefCount;
 
     /// <summary>
-    /// The per-process exit list, from gg to gf, with room for ge entries of 4 bytes.
+    /// The per-process exit list, from __onexitbegin_m to __onexitend_m, with room for
+    /// __exit_list_size_m entries of 4 bytes.
     /// </summary>
-    internal static uint ge;
+    internal static uint __exit_list_size_m;
 
-    internal unsafe static void* gf;
+    internal unsafe static void* __onexitend_m;
 
-    internal unsafe static void* gg;
+    internal unsafe static void* __onexitbegin_m;
 
     /// <summary>
     /// uint.MaxValue means unset: no DLL entry has reported a reason.
@@ -62,7 +63,7 @@ internal partial class Module1
     /// Runs the load stages in order. Each records its failure message in the cookie before it
     /// runs; exitRegistered is set last, once OnAppDomainUnload has something to undo.
     /// </summary>
-    internal unsafe static void axk(CrtImplementationDetails.LanguageSupport* support)
+    internal unsafe static void RunLoadStages(CrtImplementationDetails.LanguageSupport* support)
     {
         FailInitAppDomain(support);
         SetGCHandleTarget((NativeHandle*)support, "The C++ module failed to load during appdomain initialization.\n");
@@ -83,21 +84,21 @@ internal partial class Module1
     /// Starts the native and the per-process parts, whichever IsCppRuntimeShutdown still finds
     /// missing.
     /// </summary>
-    internal static void aww()
+    internal static void InitializeDefaultAppDomain()
     {
         if (!IsCppRuntimeShutdown())
         {
             return;
         }
-        if (awu() && !fu && __native_startup_state == __enative_startup_state.__uninitialized)
+        if (IsNativeStartedFromManaged() && !nativeStarted && __native_startup_state == __enative_startup_state.__uninitialized)
         {
             __native_startup_state = __enative_startup_state.__initialized;
-            fu = true;
-            fy = true;
+            nativeStarted = true;
+            cexitPending = true;
         }
-        if (awt() && !fs)
+        if (HasPerProcessPart() && !processStarted)
         {
-            fs = _initatexit_m() != 0;
+            processStarted = _initatexit_m() != 0;
         }
     }
 
@@ -105,7 +106,7 @@ internal partial class Module1
     /// The module has a per-process part: its exit list.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool awt()
+    internal static bool HasPerProcessPart()
     {
         return true;
     }
@@ -114,13 +115,13 @@ internal partial class Module1
     /// True when the native part is started from managed code rather than from the DLL entry.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool awu()
+    internal static bool IsNativeStartedFromManaged()
     {
         return ShouldSkipDllMain();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool axz()
+    internal unsafe static bool IsLockInitialized()
     {
         fixed (CrtImplementationDetails.HandleHolder* holder = &lockHandle)
         {
@@ -128,7 +129,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void axy()
+    internal unsafe static void InitializeLock()
     {
         fixed (CrtImplementationDetails.HandleHolder* holder = &lockHandle)
         {
@@ -139,7 +140,7 @@ internal partial class Module1
     /// <summary>
     /// The app-domain exit entry that RegisterAtexitCallback registers: frees the lock handle.
     /// </summary>
-    internal unsafe static void ayb()
+    internal unsafe static void FreeLock()
     {
         fixed (CrtImplementationDetails.HandleHolder* holder = &lockHandle)
         {
@@ -152,7 +153,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void axn()
+    internal unsafe static void RunExitCallback()
     {
         ExitCallback(null);
     }
@@ -173,7 +174,7 @@ internal partial class Module1
 
     internal unsafe static void _exit_callback()
     {
-        RunExitList(ref gg, ref gf);
+        RunExitList(ref __onexitbegin_m, ref __onexitend_m);
     }
 
     /// <summary>

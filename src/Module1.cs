@@ -859,7 +859,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsCppRuntimeShutdown()
     {
-        return (awt() && !fs || awu() && !fu && __native_startup_state == __enative_startup_state.__uninitialized) ? true : false;
+        return (HasPerProcessPart() && !processStarted || IsNativeStartedFromManaged() && !nativeStarted && __native_startup_state == __enative_startup_state.__uninitialized) ? true : false;
     }
 
     /// <summary>
@@ -903,12 +903,12 @@ internal partial class Module1
 
     /// <summary>
     /// Records the failure message for setting up the default app domain in the cookie, then calls
-    /// aww.
+    /// InitializeDefaultAppDomain.
     /// </summary>
     internal unsafe static void FailInitAppDomain(CrtImplementationDetails.LanguageSupport* support)
     {
         SetGCHandleTarget((NativeHandle*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        aww();
+        InitializeDefaultAppDomain();
     }
 
     /// <summary>
@@ -928,21 +928,21 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs the exit callbacks first, then clears fs. While fy is set, _cexit runs and the native
-    /// startup state returns to uninitialized. fy is then cleared, so a second call does not run
-    /// _cexit again. fu is cleared last.
+    /// Runs the exit callbacks first, then clears processStarted. While cexitPending is set, _cexit
+    /// runs and the native startup state returns to uninitialized. cexitPending is then cleared, so
+    /// a second call does not run _cexit again. nativeStarted is cleared last.
     /// </summary>
     internal unsafe static int ExitCallback(void* cookie)
     {
         _exit_callback();
-        fs = false;
-        if (fy)
+        processStarted = false;
+        if (cexitPending)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            fy = false;
+            cexitPending = false;
         }
-        fu = false;
+        nativeStarted = false;
         return 0;
     }
 
@@ -956,21 +956,21 @@ internal partial class Module1
     {
         if (exitRegistered != 0 && Interlocked.Exchange(ref exitSignaled, 1) == 0)
         {
-            // fv is decremented before the callbacks run, and axn runs only on the call that
-            // brings it to zero.
-            bool lastReference = Interlocked.Decrement(ref fv) == 0;
+            // appDomainRefCount is decremented before the callbacks run, and RunExitCallback runs
+            // only on the call that brings it to zero.
+            bool lastReference = Interlocked.Decrement(ref appDomainRefCount) == 0;
             _app_exit_callback();
             if (lastReference)
             {
-                axn();
+                RunExitCallback();
             }
         }
     }
 
     /// <summary>
-    /// Gives back one increment of fv taken in InitializeCppModule. An exception from the callbacks
-    /// is passed to CrtImplementationDetails.ModuleLoadExceptionHandlerException together with innerException, the one
-    /// that led to the release, and is not rethrown here.
+    /// Gives back one increment of appDomainRefCount taken in InitializeCppModule. An exception
+    /// from the callbacks is passed to CrtImplementationDetails.ModuleLoadExceptionHandlerException
+    /// together with innerException, the one that led to the release, and is not rethrown here.
     /// </summary>
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -978,11 +978,11 @@ internal partial class Module1
     {
         try
         {
-            bool lastReference = Interlocked.Decrement(ref fv) == 0;
+            bool lastReference = Interlocked.Decrement(ref appDomainRefCount) == 0;
             RunAppExitCallback();
             if (lastReference)
             {
-                axn();
+                RunExitCallback();
             }
         }
         catch (Exception ex)
@@ -1009,22 +1009,23 @@ internal partial class Module1
         {
             SetGCHandleTarget((NativeHandle*)support, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
-            // The increment sits in the finally block of a constrained region, which a thread
-            // abort cannot interrupt. fv and referenceTaken therefore always change together.
+            // The increment sits in the finally block of a constrained region, which a thread abort
+            // cannot interrupt. appDomainRefCount and referenceTaken therefore always change
+            // together.
             try
             {
             }
             finally
             {
-                Interlocked.Increment(ref fv);
+                Interlocked.Increment(ref appDomainRefCount);
                 referenceTaken = true;
             }
-            axk(support);
+            RunLoadStages(support);
         }
         catch (Exception ex)
         {
-            // The reference is given back only if it was taken, so fv never drops below the number
-            // of references still held.
+            // The reference is given back only if it was taken, so appDomainRefCount never drops
+            // below the number of references still held.
             if (referenceTaken)
             {
                 ReleaseAppDomainRef(support, ex);
@@ -1103,22 +1104,22 @@ internal partial class Module1
 
     internal unsafe static void RegisterAtexitCallback()
     {
-        _atexit_m_appdomain(&ayb);
+        _atexit_m_appdomain(&FreeLock);
     }
 
     /// <summary>
-    /// Calls axy only when axz reports false, then asks axz again, so the result reflects the state
-    /// after that attempt.
+    /// Calls InitializeLock only when IsLockInitialized reports false, then asks IsLockInitialized
+    /// again, so the result reflects the state after that attempt.
     /// </summary>
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool EnsureAtexitInitialized()
     {
-        if (!axz())
+        if (!IsLockInitialized())
         {
-            axy();
+            InitializeLock();
         }
-        return axz();
+        return IsLockInitialized();
     }
 
     /// <summary>
@@ -1135,9 +1136,9 @@ internal partial class Module1
         if (ready)
         {
             IntPtr block = Marshal.AllocHGlobal(128);
-            gg = (delegate*<void>*)block.ToPointer();
-            gf = gg;
-            ge = 32u;
+            __onexitbegin_m = (delegate*<void>*)block.ToPointer();
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32u;
             result = 1;
         }
         return result;

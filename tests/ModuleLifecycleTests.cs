@@ -12,23 +12,23 @@ public class ModuleLifecycleTests
     public unsafe void FirstUseStartsTheModuleAndUnloadUndoesItOnce()
     {
         Assert.Equal(1, Module1.exitRegistered);
-        Assert.True(Module1.fs && Module1.fu && Module1.fy);
+        Assert.True(Module1.processStarted && Module1.nativeStarted && Module1.cexitPending);
         Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
-        Assert.True(Module1.gg != null);
+        Assert.True(Module1.__onexitbegin_m != null);
         Assert.Equal(sizeof(void*), (nint)Module1.__onexitend_app_domain - (nint)Module1.__onexitbegin_app_domain);
-        Assert.True(Module1.axz());
+        Assert.True(Module1.IsLockInitialized());
 
         Module1.OnAppDomainUnload(null, EventArgs.Empty);
 
-        Assert.False(Module1.axz());
+        Assert.False(Module1.IsLockInitialized());
         Assert.True(Module1.__onexitbegin_app_domain == null && Module1.__onexitend_app_domain == null);
-        Assert.Equal(0, Module1.fv);
-        Assert.False(Module1.fs || Module1.fu || Module1.fy);
+        Assert.Equal(0, Module1.appDomainRefCount);
+        Assert.False(Module1.processStarted || Module1.nativeStarted || Module1.cexitPending);
         Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
 
         Module1.OnAppDomainUnload(null, EventArgs.Empty);
 
-        Assert.Equal(0, Module1.fv);
+        Assert.Equal(0, Module1.appDomainRefCount);
         Assert.True(Module1.__onexitbegin_app_domain == null);
     }
 
@@ -44,7 +44,7 @@ public class ModuleLifecycleTests
             Module1._initatexit_app_domain();
         }
         Assert.Equal(0, Module1._atexit_m_appdomain(&ThrowOnExit));
-        Interlocked.Increment(ref Module1.fv);
+        Interlocked.Increment(ref Module1.appDomainRefCount);
         var loadFailure = new InvalidOperationException("load");
 
         var thrown = Assert.Throws<CrtImplementationDetails.ModuleLoadExceptionHandlerException>(() => Module1.ReleaseAppDomainRef(null, loadFailure));
