@@ -233,7 +233,7 @@ internal partial class Module1
     /// Empties the node list whose container holds the head node's address at offset 4 and the
     /// count at offset 8. A node holds the next node's address at 0 and the previous one's at 4.
     /// </summary>
-    internal unsafe static void biy(std.StdAllocator* _this)
+    internal unsafe static void ClearNodeList(std.StdAllocator* _this)
     {
         int head = *(int*)((nint)_this + 4);
         int node = *(int*)head;
@@ -248,9 +248,9 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void bjb(std.StdAllocator* _this)
+    internal unsafe static void DestroyNodeList(std.StdAllocator* _this)
     {
-        biy(_this);
+        ClearNodeList(_this);
         DeallocateNode((std.StdNodeAllocator*)_this, (std.StdNode._Node*)(*(int*)((nint)_this + 4)), 1u);
         *(int*)((nint)_this + 4) = 0;
     }

@@ -643,7 +643,7 @@ internal partial class Module1
     [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern unsafe void bqm(CObArray* p0);
+    public static extern unsafe void DisposeCObArray(CObArray* p0);
 
     [DllImport("???.dll", PreserveSig = true, CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
@@ -2181,10 +2181,11 @@ internal partial class Module1
             CloseHandle((void*)(*(int*)((nint)_this + 8)));
             *(int*)((nint)_this + 8) = 0;
         }
-        // The object at offset 16 is passed to biy only while the field at offset 24 is nonzero.
+        // The object at offset 16 is passed to ClearNodeList only while the field at offset 24 is
+        // nonzero.
         if (*(int*)((nint)_this + 24) != 0)
         {
-            biy((std.StdAllocator*)((nint)_this + 16));
+            ClearNodeList((std.StdAllocator*)((nint)_this + 16));
         }
         uint eventHandle = (uint)(*(int*)((nint)_this + 28));
         // The event handle at offset 28 is closed last, after the worker thread is gone.
@@ -2197,14 +2198,14 @@ internal partial class Module1
 
     internal unsafe static void DisposeAllocator(std.StdAllocator* _this)
     {
-        bjb(_this);
+        DestroyNodeList(_this);
     }
 
     /// <summary>
     /// The count parameter is not used; delete alone frees the block. The same holds for
     /// DeallocateDoubles and DeallocateScanPoints.
     /// </summary>
-    internal unsafe static void DeallocateNode(std.StdNodeAllocator* _this, std.StdNode._Node* _Ptr, uint __unnamed001)
+    internal unsafe static void DeallocateNode(std.StdNodeAllocator* _this, std.StdNode._Node* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
@@ -2213,9 +2214,9 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void CObArrayDispose(ef* _this)
+    internal unsafe static void CObArrayDispose(ObjectArray* _this)
     {
-        bqm((CObArray*)_this);
+        DisposeCObArray((CObArray*)_this);
     }
 
     internal unsafe static void DumpObject(CObject* _this, CDumpContext* dc)
@@ -2399,12 +2400,12 @@ internal partial class Module1
         return (double*)((int)(_Count * 8u) + (nint)_Ptr);
     }
 
-    internal unsafe static void DeallocateDoubles(std.ValueHolder* _this, double* _Ptr, uint __unnamed001)
+    internal unsafe static void DeallocateDoubles(std.ValueHolder* _this, double* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static void DeallocateScanPoints(std.RefCounter* _this, ST_POINTS* _Ptr, uint __unnamed001)
+    internal unsafe static void DeallocateScanPoints(std.RefCounter* _this, ST_POINTS* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }

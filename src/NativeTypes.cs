@@ -84,12 +84,6 @@ internal struct CUCC_InterfaceNew
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 12)]
-[NativeCppClass]
-internal struct ef
-{
-}
-
 internal struct fd_set
 {
 }
@@ -113,6 +107,12 @@ internal struct HWND__
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [NativeCppClass]
 internal struct NativeHandle
+{
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 12)]
+[NativeCppClass]
+internal struct ObjectArray
 {
 }
 

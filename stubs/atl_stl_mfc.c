@@ -25,7 +25,7 @@ const char *GetStdStringData(const uint32_t *string)
 
 /* Destroys a CObArray, which holds its element block's address at offset 4 and its count at
    offset 8: the block is given back and both fields are zeroed. */
-void bqm(uint32_t *array)
+void DisposeCObArray(uint32_t *array)
 {
     delete((void *)(uintptr_t)array[1]);
     array[1] = 0;

@@ -109,7 +109,7 @@ public class ContainerTests
     {
         void* block = Module1.@new(8);
         int* array = stackalloc int[] { 0, (int)block, 2 };
-        Module1.CObArrayDispose((ef*)array);
+        Module1.CObArrayDispose((ObjectArray*)array);
         Assert.Equal(new[] { 0, 0 }, new[] { array[1], array[2] });
         Assert.True(Module1.@new(8) == block);
     }
