@@ -852,14 +852,14 @@ internal partial class Module1
 
     internal unsafe static int KeepAliveCallback(void* cookie)
     {
-        GC.KeepAlive(2147483647);
+        GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsCppRuntimeShutdown()
     {
-        return (HasPerProcessPart() && !processStarted || IsNativeStartedFromManaged() && !nativeStarted && __native_startup_state == __enative_startup_state.__uninitialized) ? true : false;
+        return HasPerProcessPart() && !processStarted || IsNativeStartedFromManaged() && !nativeStarted && __native_startup_state == __enative_startup_state.__uninitialized;
     }
 
     /// <summary>
@@ -989,15 +989,11 @@ internal partial class Module1
         {
             CrtImplementationDetails.ModuleLoadExceptionHandlerException.Throw(innerException, ex);
         }
-        catch
-        {
-            CrtImplementationDetails.ModuleLoadExceptionHandlerException.Throw(innerException, null);
-        }
     }
 
     /// <summary>
     /// Each stage stores its failure message in the cookie's GC handle before it runs, so the catch
-    /// blocks report the message of the stage that failed.
+    /// block reports the message of the stage that failed.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
@@ -1031,14 +1027,6 @@ internal partial class Module1
                 ReleaseAppDomainRef(support, ex);
             }
             CrtImplementationDetails.ModuleLoadException.Throw(GetGCHandleTarget((NativeHandle*)support), ex);
-        }
-        catch
-        {
-            if (referenceTaken)
-            {
-                ReleaseAppDomainRef(support, null);
-            }
-            CrtImplementationDetails.ModuleLoadException.Throw(GetGCHandleTarget((NativeHandle*)support), null);
         }
     }
 
@@ -1211,7 +1199,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool StrNotEquals(ATL.NativeBuffer* str1, char* psz2)
     {
-        return (StrCompare(str1, psz2) != 0) ? true : false;
+        return StrCompare(str1, psz2) != 0;
     }
 
     /// <summary>
@@ -1888,7 +1876,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)allocated);
+                delete(allocated);
             }
         }
     }
@@ -1902,7 +1890,7 @@ internal partial class Module1
         UCC_Class.Tag* tag = (UCC_Class.Tag*)(*(int*)((nint)_this + 4));
         if (tag != null)
         {
-            delete((void*)tag);
+            delete(tag);
         }
     }
 
@@ -1931,7 +1919,7 @@ internal partial class Module1
         UCC_Class.Tag* tag = (UCC_Class.Tag*)(*(int*)((nint)_this + 4));
         if (tag != null)
         {
-            delete((void*)tag);
+            delete(tag);
         }
     }
 
@@ -1965,7 +1953,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)allocated);
+                delete(allocated);
             }
         }
     }
@@ -2000,7 +1988,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)allocated);
+                delete(allocated);
             }
         }
     }
@@ -2152,17 +2140,14 @@ internal partial class Module1
         uint socketHandle = (uint)(*(int*)((nint)_this + 4));
         if (uint.MaxValue != socketHandle)
         {
-            if (uint.MaxValue != socketHandle)
-            {
-                // shutdown with 2 (SD_BOTH) stops both sending and receiving before the handle is
-                // closed.
-                shutdown(socketHandle, 2);
-                // Closing the socket first makes a worker thread blocked in recv or select on it
-                // return with an error, so the wait below can end well before its timeout.
-                closesocket(socketHandle);
-                *(int*)((nint)_this + 4) = -1;
-                *(sbyte*)((nint)_this + 14) = 0;
-            }
+            // shutdown with 2 (SD_BOTH) stops both sending and receiving before the handle is
+            // closed.
+            shutdown(socketHandle, 2);
+            // Closing the socket first makes a worker thread blocked in recv or select on it
+            // return with an error, so the wait below can end well before its timeout.
+            closesocket(socketHandle);
+            *(int*)((nint)_this + 4) = -1;
+            *(sbyte*)((nint)_this + 14) = 0;
             // The 50 ms pause happens only when the socket field was not -1 on entry.
             Sleep(50u);
         }
@@ -2207,7 +2192,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void DeallocateNode(std.StdNodeAllocator* _this, std.StdNode._Node* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static void delete(void* pointer, void* place)
@@ -2402,12 +2387,12 @@ internal partial class Module1
 
     internal unsafe static void DeallocateDoubles(std.ValueHolder* _this, double* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static void DeallocateScanPoints(std.RefCounter* _this, ST_POINTS* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>
@@ -2417,12 +2402,12 @@ internal partial class Module1
     internal unsafe static double* MoveDoublesForward(std.StdDoubleVector* _this, double* _First, double* _Last, double* _Ptr)
     {
         // The pointer difference in bytes, shifted right by 3, gives the count of doubles.
-        uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 3);
+        uint count = (uint)(((nint)_Last - (nint)_First) >> 3);
         int byteCount = (int)count * 8;
         nint end = byteCount + (nint)_Ptr;
         if (count > 0U)
         {
-            memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
+            memmove_s(_Ptr, (uint)byteCount, _First, (uint)byteCount);
         }
         return (double*)end;
     }
@@ -2439,7 +2424,7 @@ internal partial class Module1
         double* destination = (double*)((nint)_Dest - byteCount);
         if (count > 0)
         {
-            memmove_s((void*)destination, (uint)byteCount, (void*)_First, (uint)byteCount);
+            memmove_s(destination, (uint)byteCount, _First, (uint)byteCount);
         }
         return destination;
     }
